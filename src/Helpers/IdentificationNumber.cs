@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+
+namespace UniversalGovDbService.Client.Helpers
+{
+    /// <summary>
+    /// Twelve-digit identification number validated on construction; any failure throws
+    /// ArgumentException and no partial object escapes.
+    /// </summary>
+    public abstract class IdentificationNumber
+    {
+        protected abstract bool CutomDataInitialization(string source, out string errorMessage);
+        protected abstract int ExtractSerialNumber(string source);
+
+        public string StringValue { get; }
+
+        public int SerialNumber { get; }
+
+        public int CheckDigit { get; }
+
+        protected IdentificationNumber(string value)
+        {
+            // Runs first so the substring and parse steps below can assume exactly 12 digits.
+            var primaryCheck = PrimaryCheck(value);
+            if (!primaryCheck)
+            {
+                throw new ArgumentException("value must consist of 12 digits only", nameof(value));
+            }
+
+            // Called from the base constructor, so it runs before the derived constructor body and
+            // must not rely on its state.
+            var customResult = CutomDataInitialization(value, out var customMessage);
+            if (!customResult)
+            {
+                throw new ArgumentException(customMessage, nameof(value));
+            }
+
+            SerialNumber = ExtractSerialNumber(value);
+
+            var valueCheckDigit = ExtractCheckDigit(value);
+            if (!valueCheckDigit.HasValue)
+                throw new ArgumentException("check digit is invalid", nameof(value));
+
+            CheckDigit = valueCheckDigit.GetValueOrDefault();
+
+            StringValue = value;
+        }
+
+        public override string ToString()
+        {
+            return StringValue;
+        }
+
+        /// <summary>
+        /// Appending an empty string turns null into "" so null fails the length test without
+        /// throwing.
+        /// </summary>
+        protected static bool PrimaryCheck(string source)
+        {
+            var value = source + string.Empty;
+            return !(string.IsNullOrEmpty(value) || string.IsNullOrWhiteSpace(value)) &&
+                   value.Length == 12 &&
+                   value.All(char.IsDigit);
+        }
+
+        /// <summary>
+        /// Returns the check digit when valid, else null. Weights 1..11 give a sum mod 11; a
+        /// remainder of 10 recomputes with weights 3..11,1,2; a second 10 rejects the number.
+        /// </summary>
+        protected static int? ExtractCheckDigit(string source)
+        {
+            var castedValue = source.Select(c => (int) char.GetNumericValue(c));
+
+            var firstPartOfValue = castedValue.Take(11);
+            // e.g. digits 1,0,0,0,0,0,0,0,0,0,1 give 1*1 + 1*11 = 12, and 12 mod 11 = 1, so the
+            // twelfth digit must be 1.
+            var doubledSum = firstPartOfValue.Select((i, index) => i * (index + 1)).Sum() % 11;
+            if (doubledSum == 10)
+            {
+                int[] factorTemplate = { 3, 4, 5, 6, 7, 8, 9, 10, 11, 1, 2 };
+                doubledSum = firstPartOfValue.Select((i, index) => i * factorTemplate[index]).Sum() % 11;
+            }
+
+            if (doubledSum == 10)
+            {
+                return null;
+            }
+
+            var lastValueElement = castedValue.Skip(11).First();
+
+            if (lastValueElement != doubledSum)
+                return null;
+
+            return lastValueElement;
+        }
+
+        /// <summary>
+        /// Picks the subtype from the fifth digit: 0 to 3 gives an individual number, 4 to 9 a
+        /// business number.
+        /// </summary>
+        public static IdentificationNumber Create(string value)
+        {
+            var primaryCheck = PrimaryCheck(value);
+            if (!primaryCheck)
+            {
+                throw new ArgumentException("value must consist of 12 digits only", nameof(value));
+            }
+
+            // Safe to parse because PrimaryCheck has ensured twelve digits.
+            var firstValue = int.Parse(value.Substring(4, 1));
+            if (firstValue < 4)
+            {
+                return new IndividualIdentificationNumber(value);
+            }
+
+            return new BusinessIdentificationNumber(value);
+        }
+    }
+}
