@@ -5,6 +5,7 @@ namespace UniversalGovDbService.Client.v1.Interfaces
 {
     /// <summary>
     /// Fields shared by the short and full v1 profiles.
+    /// Basic personal record; every property is settable by callers.
     /// </summary>
     public interface IProfile
     {
