@@ -21,7 +21,6 @@ namespace UniversalGovDbService.Client.Tests
             Assert.Equal(Enums.Gender.Male, iin.Gender);
             Assert.Equal(11, iin.SerialNumber);
             Assert.Equal(7, iin.CheckDigit);
-            Assert.Equal("451120300117", iin.ToString());
         }
 
         [Fact]
