@@ -27,24 +27,32 @@ namespace UniversalGovDbService.Client
 
         protected readonly GovDBServiceOptions Options;
 
+        private static HttpClient SharedClient;
+
         /// <summary>
-        /// Each read builds a new handler and HttpClient, so every call site gets its own
+        /// The first read builds the handler and HttpClient; later reads share them and their
         /// connection pool.
         /// </summary>
         private static HttpClient Client
         {
             get
             {
+                if (SharedClient != null)
+                {
+                    return SharedClient;
+                }
+
                 var httpClientHandler = new HttpClientHandler { MaxConnectionsPerServer = 2000, PreAuthenticate = true };
                 var rrr = new HttpClient(httpClientHandler);
 
                 // The check is made against a client that was just created, so the header is added
-                // on every read.
+                // once, when the shared client is built.
                 if (!rrr.DefaultRequestHeaders.Contains("Accept"))
                 {
                     rrr.DefaultRequestHeaders.Add("Accept", "application/json, text/plain, */*");
                 }
 
+                SharedClient = rrr;
                 return rrr;
             }
         }

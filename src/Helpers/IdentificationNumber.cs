@@ -60,7 +60,7 @@ namespace UniversalGovDbService.Client.Helpers
             var value = source + string.Empty;
             return !(string.IsNullOrEmpty(value) || string.IsNullOrWhiteSpace(value)) &&
                    value.Length == 12 &&
-                   value.All(char.IsDigit);
+                   value.All(c => c >= '0' && c <= '9');
         }
 
         /// <summary>

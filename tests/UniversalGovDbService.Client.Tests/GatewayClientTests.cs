@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 using CSharpFunctionalExtensions;
 using UniversalGovDbService.Client.Models;
@@ -82,6 +84,20 @@ namespace UniversalGovDbService.Client.Tests
             Assert.Equal(new DateTime(2010, 5, 24), birth.Child.BirthDate);
             Assert.Equal(MotherIin, birth.Mother.IIN);
             Assert.False(birth.IsMotherAlone);
+        }
+
+        [Fact]
+        public void Repeated_lookups_reuse_one_connection()
+        {
+            var client = new v2.GovDbServiceClient(gateway.Options());
+            for (var i = 0; i < 5; i++)
+            {
+                client.GetPersonData(PersonIin);
+            }
+
+            var port = new Uri(gateway.BaseUri).Port;
+            var open = IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections().Count(c => c.RemoteEndPoint.Port == port && c.State == TcpState.Established);
+            Assert.Equal(1, open);
         }
 
         [Fact]
