@@ -43,17 +43,17 @@ namespace UniversalGovDbService.Client
                 }
 
                 var httpClientHandler = new HttpClientHandler { MaxConnectionsPerServer = 2000, PreAuthenticate = true };
-                var rrr = new HttpClient(httpClientHandler);
+                var httpClient = new HttpClient(httpClientHandler);
 
                 // The check is made against a client that was just created, so the header is added
                 // once, when the shared client is built.
-                if (!rrr.DefaultRequestHeaders.Contains("Accept"))
+                if (!httpClient.DefaultRequestHeaders.Contains("Accept"))
                 {
-                    rrr.DefaultRequestHeaders.Add("Accept", "application/json, text/plain, */*");
+                    httpClient.DefaultRequestHeaders.Add("Accept", "application/json, text/plain, */*");
                 }
 
-                SharedClient = rrr;
-                return rrr;
+                SharedClient = httpClient;
+                return httpClient;
             }
         }
 
@@ -77,8 +77,7 @@ namespace UniversalGovDbService.Client
             if (response.IsSuccessStatusCode)
             {
                 var content = await response.Content.ReadAsStringAsync();
-                var token = JsonConvert.DeserializeObject<Models.Auth.TokenResponse>(content).access_token;
-                Token = token;
+                Token = JsonConvert.DeserializeObject<Models.Auth.TokenResponse>(content).access_token;
             }
         }
 
@@ -96,8 +95,7 @@ namespace UniversalGovDbService.Client
             if (response.IsSuccessStatusCode)
             {
                 var content = response.Content.ReadAsStringAsync().Result;
-                var token = JsonConvert.DeserializeObject<Models.Auth.TokenResponse>(content).access_token;
-                Token = token;
+                Token = JsonConvert.DeserializeObject<Models.Auth.TokenResponse>(content).access_token;
             }
         }
 
@@ -131,8 +129,7 @@ namespace UniversalGovDbService.Client
             // "NoContent" as the error code.
             if (response.IsSuccessStatusCode && response.StatusCode != HttpStatusCode.NoContent)
             {
-                var messageResult = JsonConvert.DeserializeObject<TOut>(response.Content.ReadAsStringAsync().Result);
-                return messageResult;
+                return JsonConvert.DeserializeObject<TOut>(response.Content.ReadAsStringAsync().Result);
             }
 
             // The error code is the enum name of the status, e.g. "Unauthorized" or "NotFound";
@@ -165,8 +162,7 @@ namespace UniversalGovDbService.Client
             // Same rule as the blocking path: only non-204 success statuses are parsed.
             if (response.IsSuccessStatusCode && response.StatusCode != HttpStatusCode.NoContent)
             {
-                var result = JsonConvert.DeserializeObject<TOut>(await response.Content.ReadAsStringAsync());
-                return result;
+                return JsonConvert.DeserializeObject<TOut>(await response.Content.ReadAsStringAsync());
             }
 
             return new ExceptionInfo(response.StatusCode.ToString());
