@@ -31,22 +31,19 @@ namespace UniversalGovDbService.Client.Helpers
 
             // The first four digits must form a valid year and month, so a month of 00 or 13 is
             // rejected.
-            var extractedDate = ExtractDateValues(source.Substring(0, 4));
-            if (!extractedDate)
+            if (!ExtractDateValues(source.Substring(0, 4)))
             {
                 errorMessage = "date token is invalid";
                 return false;
             }
 
-            var extractedType = ExtractType(int.Parse(source.Substring(4, 1)));
-            if (!extractedType)
+            if (!ExtractType(int.Parse(source.Substring(4, 1))))
             {
                 errorMessage = "entityType token is invalid";
                 return false;
             }
 
-            var extractedSubType = ExtractSubType(int.Parse(source.Substring(5, 1)));
-            if (!extractedSubType)
+            if (!ExtractSubType(int.Parse(source.Substring(5, 1))))
             {
                 errorMessage = "entitySubType token is invalid";
                 return false;
@@ -67,8 +64,7 @@ namespace UniversalGovDbService.Client.Helpers
         {
             // A null format provider means the current culture; the two-digit year maps to a full
             // year by that culture's calendar.
-            var regDate = DateTime.TryParseExact(source, "yyMM", null, System.Globalization.DateTimeStyles.None, out var dateResult);
-            if (!regDate)
+            if (!DateTime.TryParseExact(source, "yyMM", null, System.Globalization.DateTimeStyles.None, out var dateResult))
             {
                 return false;
             }

@@ -21,16 +21,14 @@ namespace UniversalGovDbService.Client.Helpers
         protected IdentificationNumber(string value)
         {
             // Runs first so the substring and parse steps below can assume exactly 12 digits.
-            var primaryCheck = PrimaryCheck(value);
-            if (!primaryCheck)
+            if (!PrimaryCheck(value))
             {
                 throw new ArgumentException("value must consist of 12 digits only", nameof(value));
             }
 
             // Called from the base constructor, so it runs before the derived constructor body and
             // must not rely on its state.
-            var customResult = CutomDataInitialization(value, out var customMessage);
-            if (!customResult)
+            if (!CutomDataInitialization(value, out var customMessage))
             {
                 throw new ArgumentException(customMessage, nameof(value));
             }
@@ -69,26 +67,26 @@ namespace UniversalGovDbService.Client.Helpers
         /// </summary>
         protected static int? ExtractCheckDigit(string source)
         {
-            var castedValue = source.Select(c => (int) char.GetNumericValue(c));
+            var digits = source.Select(c => (int) char.GetNumericValue(c));
 
-            var firstPartOfValue = castedValue.Take(11);
+            var firstPartOfValue = digits.Take(11);
             // e.g. digits 1,0,0,0,0,0,0,0,0,0,1 give 1*1 + 1*11 = 12, and 12 mod 11 = 1, so the
             // twelfth digit must be 1.
-            var doubledSum = firstPartOfValue.Select((i, index) => i * (index + 1)).Sum() % 11;
-            if (doubledSum == 10)
+            var checkSum = firstPartOfValue.Select((i, index) => i * (index + 1)).Sum() % 11;
+            if (checkSum == 10)
             {
                 int[] factorTemplate = { 3, 4, 5, 6, 7, 8, 9, 10, 11, 1, 2 };
-                doubledSum = firstPartOfValue.Select((i, index) => i * factorTemplate[index]).Sum() % 11;
+                checkSum = firstPartOfValue.Select((i, index) => i * factorTemplate[index]).Sum() % 11;
             }
 
-            if (doubledSum == 10)
+            if (checkSum == 10)
             {
                 return null;
             }
 
-            var lastValueElement = castedValue.Skip(11).First();
+            var lastValueElement = digits.Skip(11).First();
 
-            if (lastValueElement != doubledSum)
+            if (lastValueElement != checkSum)
                 return null;
 
             return lastValueElement;
@@ -100,15 +98,13 @@ namespace UniversalGovDbService.Client.Helpers
         /// </summary>
         public static IdentificationNumber Create(string value)
         {
-            var primaryCheck = PrimaryCheck(value);
-            if (!primaryCheck)
+            if (!PrimaryCheck(value))
             {
                 throw new ArgumentException("value must consist of 12 digits only", nameof(value));
             }
 
             // Safe to parse because PrimaryCheck has ensured twelve digits.
-            var firstValue = int.Parse(value.Substring(4, 1));
-            if (firstValue < 4)
+            if (int.Parse(value.Substring(4, 1)) < 4)
             {
                 return new IndividualIdentificationNumber(value);
             }

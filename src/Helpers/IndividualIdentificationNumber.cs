@@ -39,9 +39,7 @@ namespace UniversalGovDbService.Client.Helpers
             errorMessage = null;
 
             // The two-digit year is parsed here and replaced with the full century later.
-            bool result = ExtractDateValues(source.Substring(0,6));
-
-            if(!result)
+            if(!ExtractDateValues(source.Substring(0,6)))
             {
                 errorMessage = "date token is invalid";
                 return false;
