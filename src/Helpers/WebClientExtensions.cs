@@ -12,9 +12,7 @@ namespace UniversalGovDbService.Client.Helpers
         /// </summary>
         private static TOut Convert<TOut>(byte[] content)
         {
-            string s = Encoding.UTF8.GetString(content);
-            var result = JsonConvert.DeserializeObject<TOut>(s);
-            return result;
+            return JsonConvert.DeserializeObject<TOut>(Encoding.UTF8.GetString(content));
         }
 
         /// <summary>
@@ -22,11 +20,7 @@ namespace UniversalGovDbService.Client.Helpers
         /// </summary>
         public static TOut GetData<TOut>(this WebClient webClient, string uri) where TOut : class
         {
-            byte[] content = webClient.DownloadData(uri);
-
-            var result = Convert<TOut>(content);
-
-            return result;
+            return Convert<TOut>(webClient.DownloadData(uri));
         }
 
         /// <summary>
@@ -34,11 +28,7 @@ namespace UniversalGovDbService.Client.Helpers
         /// </summary>
         public static TOut PostData<TOut>(this WebClient webClient, string uri, NameValueCollection nameValueCollection) where TOut : class
         {
-            byte[] content = webClient.UploadValues(uri, "POST", nameValueCollection);
-
-            var result = Convert<TOut>(content);
-
-            return result;
+            return Convert<TOut>(webClient.UploadValues(uri, "POST", nameValueCollection));
         }
         
         /// <summary>
@@ -46,11 +36,7 @@ namespace UniversalGovDbService.Client.Helpers
         /// </summary>
         public static TOut PostData<TOut>(this WebClient webClient, string uri, byte[] data) where TOut : class
         {
-            byte[] content = webClient.UploadData(uri, "POST", data);
-
-            var result = Convert<TOut>(content);
-
-            return result;
+            return Convert<TOut>(webClient.UploadData(uri, "POST", data));
         }
     }
 }
